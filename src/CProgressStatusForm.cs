@@ -245,8 +245,8 @@ namespace PowerTemplateInterface
         private static bool IsInsideFolder(string strFolder, string strPath)
         {
             string strBase = Path.GetFullPath(strFolder);
-            if (!strBase.EndsWith("\\"))
-                strBase = strBase + "\\";
+            if (!strBase.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                strBase = strBase + Path.DirectorySeparatorChar;
             // The base is compared with a trailing separator, so "C:\Temp2\a" does not count as
             // inside "C:\Temp". The comparison ignores case, as Windows paths do.
             return Path.GetFullPath(strPath).StartsWith(strBase, StringComparison.OrdinalIgnoreCase);
