@@ -10,10 +10,13 @@ namespace PowerTemplateInterface.Tests
 {
     public class AddInTests
     {
+        // The add-in can start once a process, so the tests share one host window.
+        internal static readonly PowerPointHost.PowerPointHost Host = new PowerPointHost.PowerPointHost();
+
         [Fact]
         public void HostStartsTheAddInAndFindsTheRibbonCallbacks()
         {
-            PowerPointHost.PowerPointHost host = new PowerPointHost.PowerPointHost();
+            PowerPointHost.PowerPointHost host = Host;
 
             Assert.Same(host.AddIn, Globals.ThisAddIn);
             XElement customUI = XElement.Parse(host.Ribbon.GetCustomUI("Microsoft.PowerPoint.Presentation"));
