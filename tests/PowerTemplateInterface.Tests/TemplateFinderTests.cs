@@ -77,9 +77,10 @@ namespace PowerTemplateInterface.Tests
             return link != null;
         }
 
+        // Clicks after the step returns, since a click may open a message box of its own.
         private static bool Press(Form form, string button)
         {
-            ((Button)Named(form, button)).PerformClick();
+            form.BeginInvoke((MethodInvoker)((Button)Named(form, button)).PerformClick);
             return true;
         }
 
@@ -130,14 +131,19 @@ namespace PowerTemplateInterface.Tests
         }
 
         [Fact]
-        public void AllSlidesDownloadsTheTrialTemplateAndExtractsIt()
+        public void AllSlidesDownloadsAndExtractsTheTrialTemplateUntilCancelled()
         {
+            string message = null;
             File.Delete(TempPot);
-            Drive(Root,
+            List<Form> leftOpen = Drive(Root,
                 form => Open(form, "Ocean: try"),
                 form => form is ApplyOptionsForm && Press(form, "Appy_AllSlides_btn"),
-                form => form is CProgressStatusForm && File.Exists(TempPot));
+                form => form is CProgressStatusForm && File.Exists(TempPot) && Press(form, "Cancel_btn"),
+                form => (message = MessageText(form)) != null && Close(form));
             File.Delete(TempPot);
+
+            Assert.Equal("Download cancellation successful.", message);
+            Assert.DoesNotContain(leftOpen, form => form is CProgressStatusForm);
         }
 
         [Fact]
