@@ -1,7 +1,5 @@
 using System.Linq;
 using System.Xml.Linq;
-using Microsoft.Office.Core;
-using PowerTemplateInterface;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -20,10 +18,10 @@ namespace PowerTemplateInterface.Tests
 
             Assert.Same(host.AddIn, Globals.ThisAddIn);
             XElement customUI = XElement.Parse(host.Ribbon.GetCustomUI("Microsoft.PowerPoint.Presentation"));
-            string[] onActions = customUI.Descendants().Select(e => (string)e.Attribute("onAction")).Where(a => a != null).ToArray();
-            Assert.NotEmpty(onActions);
-            foreach (string onAction in onActions)
-                Assert.Equal(typeof(IRibbonControl), typeof(Ribbon).GetMethod(onAction).GetParameters().Single().ParameterType);
+            string[] callbacks = customUI.DescendantsAndSelf().Attributes().Where(a => a.Name.LocalName.StartsWith("on")).Select(a => a.Value).ToArray();
+            Assert.Equal(new[] { "Ribbon_Load", "TemplatesLoad" }, callbacks);
+            foreach (string callback in callbacks)
+                Assert.IsAssignableFrom(typeof(Ribbon).GetMethod(callback).GetParameters().Single().ParameterType, host);
         }
 
         [Theory]
