@@ -14,7 +14,7 @@ namespace PowerTemplateInterface.Tests
     public class TemplateFinderTests
     {
         private static readonly string Root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "root");
-        private static readonly string TempPot = Path.Combine(Path.GetTempPath(), "Ocean PowerPlugs Templates for PowerPoint.pot");
+        private static readonly string TempPot = Path.Combine(Path.GetTempPath(), "Ocean" + GlobalVariables.EXTRACTED_FILE_EXT);
 
         // Serves siteRoot (null: no site), clicks "Template Finder" and, while the add-in's windows
         // are open, runs the steps in order on the topmost one: each returns true once it has
@@ -155,7 +155,7 @@ namespace PowerTemplateInterface.Tests
             Directory.CreateDirectory(Path.Combine(root, "try.templates.example"));
             foreach (string page in Directory.GetFiles(Path.Combine(Root, "www.templates.example", "powerpoint")))
                 File.Copy(page, Path.Combine(pages, Path.GetFileName(page)));
-            File.WriteAllText(Path.Combine(root, "try.templates.example", "Ocean_PowerPlugs_Templates_for_PowerPoint_tmux_trial.zip"), "not a zip");
+            File.WriteAllText(Path.Combine(root, "try.templates.example", "Ocean" + GlobalVariables.ZIP_FILE_EXT + GlobalVariables.UNDER_SCRORE + "tmux" + GlobalVariables.DEMO_FILE_EXT), "not a zip");
             string message = null;
 
             Drive(root,

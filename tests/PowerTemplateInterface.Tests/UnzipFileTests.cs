@@ -46,9 +46,9 @@ namespace PowerTemplateInterface.Tests
         [Fact]
         public void ExtractsFilesAndFolders()
         {
-            Assert.True(Unzip(Zip("Ocean PowerPlugs Templates for PowerPoint.pot", "pot", "parts/", "", "parts/slide.xml", "xml")));
+            Assert.True(Unzip(Zip("Ocean" + GlobalVariables.EXTRACTED_FILE_EXT, "pot", "parts/", "", "parts/slide.xml", "xml")));
 
-            Assert.Equal("pot", File.ReadAllText(Path.Combine(folder, "Ocean PowerPlugs Templates for PowerPoint.pot")));
+            Assert.Equal("pot", File.ReadAllText(Path.Combine(folder, "Ocean" + GlobalVariables.EXTRACTED_FILE_EXT)));
             Assert.Equal("xml", File.ReadAllText(Path.Combine(folder, "parts", "slide.xml")));
         }
 
