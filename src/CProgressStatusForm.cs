@@ -38,7 +38,7 @@ namespace PowerTemplateInterface
             Downloading_progressBar.Value = 1;
             Downloading_Staus_Label.Text = "Preparing to download...";
 
-            WebClient DownloadClient = new WebClient();
+            DownloadClient = new WebClient();
             DownloadClient.DownloadFileCompleted += Completed;
             DownloadClient.DownloadProgressChanged += ProgressChanged;
             
@@ -79,10 +79,15 @@ namespace PowerTemplateInterface
             Download_timer.Enabled = false;
             // After a cancel this handler still fires when the download stops. The flag skips
             // unzipping and applying, and only closes the form.
-            if (bCancelled == false)
+            if (bCancelled == false && e.Error != null)
+            {
+                // The download failed, so there is no template to unzip or apply.
+                GlobalVariables.TemplateApplied = false;
+                File.Delete(strTemplatePath);
+                MessageBox.Show("Error finding or opening the selected template.\nPlease try another one.", "PowerPlugs: Template Finder");
+            }
+            else if (bCancelled == false)
             {  
-                // UnzipFile also returns true when the zip file is absent, so this branch can run
-                // with no extracted template.
                 if(true == UnzipFile(strTemplatePath))
                 {
                     string strNewFileName = string.Empty;
@@ -165,7 +170,7 @@ namespace PowerTemplateInterface
         /// <returns></returns>
         public bool UnzipFile(string strZipTemplatePath)
         {
-            bool bSuccess = true;
+            bool bSuccess = File.Exists(strZipTemplatePath);
 
             try
             {
@@ -187,9 +192,8 @@ namespace PowerTemplateInterface
                                     // written.
                                     if (!IsInsideFolder(pathToUnzip, filnam))
                                         continue;
-                                    // An existing file is kept and the entry's bytes are not read.
-                                    // The next GetNextEntry moves past the skipped data.
-                                    if (!File.Exists(filnam))
+                                    // An existing file, such as a template left by an earlier run,
+                                    // is replaced.
                                     {
                                         using (FileStream streamWriter = File.Create(filnam))
                                         {
@@ -405,6 +409,7 @@ namespace PowerTemplateInterface
             // message is open.
             Download_timer.Enabled = false;
             this.bCancelled = true;
+            DownloadClient.CancelAsync();
             this.Downloading_progressBar.Enabled = false;
             this.Cancel_btn.Image = Properties.Resources.Cancel_down;
             MessageBox.Show("Download cancellation successful.", "PowerPlugs: Template Finder");
@@ -418,6 +423,8 @@ namespace PowerTemplateInterface
             // progress event reported 0 percent after ten seconds.
             if (Downloading_progressBar.Value == 0)	// no progress at all
             {
+                bCancelled = true;
+                DownloadClient.CancelAsync();
                 MessageBox.Show("Error finding or opening the selected template.\nPlease try another one.", "PowerPlugs: Template Finder");
                 GlobalVariables.TemplateApplied = false;
                 //Close this download status form
@@ -433,6 +440,8 @@ namespace PowerTemplateInterface
                 //downloading till one time span progress bar value will 
                 //be same till that time finish the timer
                 Download_timer.Enabled = false;
+                bCancelled = true;
+                DownloadClient.CancelAsync();
                 MessageBox.Show("Either the Internet connection was lost or the \nFentaVia servers stopped responding.",
                     "Transmission failure");
                 GlobalVariables.TemplateApplied = false;
@@ -548,6 +557,7 @@ namespace PowerTemplateInterface
 
          private int PrevProgressbarPos;
          private bool bCancelled;
+         private WebClient DownloadClient;
 
          /// <summary>
          /// Stores all the slide design name

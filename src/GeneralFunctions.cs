@@ -263,8 +263,8 @@ namespace PowerTemplateInterface
 		}
 
 		/// <summary>
-		/// Returns true only when the key opens and the value can be read. A missing value throws
-		/// inside the try, and the method then returns false with szKeyValue unchanged.
+		/// Returns true only when the key opens and the value can be read. A missing value leaves
+		/// szKeyValue unchanged, and the method then returns false.
 		/// </summary>
 		public bool ReadRegKeyValue(string szKey, string szValueName, ref string szKeyValue)
 		{ 
@@ -276,7 +276,7 @@ namespace PowerTemplateInterface
 				key = Microsoft.Win32.Registry.LocalMachine;
 				key = key.OpenSubKey( szKey ); 
 				
-				if( key != null ) 
+				if( key != null && key.GetValue( szValueName ) != null ) 
 				{ 
 					 
 					szKeyValue = key.GetValue( szValueName ).ToString();

@@ -20,6 +20,7 @@ namespace PowerTemplateInterface
         {
             TemplatesMainFrm objTemplateMainForm = new TemplatesMainFrm();
             objTemplateMainForm.ShowDialog();        
+            objTemplateMainForm.Dispose();
             
          }
        

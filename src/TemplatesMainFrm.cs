@@ -80,6 +80,7 @@ namespace PowerTemplateInterface
                 webBrowser1.Visible = false;
                 ApplyOptionsForm ipOptions = new ApplyOptionsForm();
                 ipOptions.ShowDialog();
+                ipOptions.Dispose();
                 
             // IF APPLY OPTION IS NOT CANCEL THEN DOWNLOAD AND APPLY THE TEMPLATE
             // OTHERWISE GO BACK TO PREVIOUS PAGE
@@ -139,6 +140,8 @@ namespace PowerTemplateInterface
                 if (iBeginPos > 0)
                 {
                     iEndPos = strURL.IndexOf(GlobalVariables.SYMBOL_AND, iBeginPos);
+                    if (iEndPos < 0)
+                        iEndPos = strURL.Length;
                     if (iEndPos > 0)
                     {
                         stringValue = strURL.Substring(iBeginPos + strStringName.Length, (iEndPos - (iBeginPos + strStringName.Length)));
@@ -200,6 +203,7 @@ namespace PowerTemplateInterface
                 objDownloadAndApply.strURLPath = strFilePath;
                 objDownloadAndApply.strZipFileName = strFileName+GlobalVariables.PAID_FILE_EXT;
                 objDownloadAndApply.ShowDialog();
+                objDownloadAndApply.Dispose();
                 //Close the browser, when template is applied. Otherwise, show page
                 if (GlobalVariables.TemplateApplied)
                 {                    

@@ -3,8 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
+using ICSharpCode.SharpZipLib.Zip;
+using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 namespace PowerTemplateInterface.Tests
@@ -136,7 +141,7 @@ namespace PowerTemplateInterface.Tests
             string message = null;
             File.Delete(TempPot);
             List<Form> leftOpen = Drive(Root,
-                form => Open(form, "Ocean: try"),
+                form => Open(form, "Ocean: try"), // its address ends with the product, no "&" after it
                 form => form is ApplyOptionsForm && Press(form, "Appy_AllSlides_btn"),
                 form => form is CProgressStatusForm && File.Exists(TempPot) && Press(form, "Cancel_btn"),
                 form => (message = MessageText(form)) != null && Close(form));
@@ -165,6 +170,88 @@ namespace PowerTemplateInterface.Tests
 
             Directory.Delete(root, true);
             Assert.StartsWith("A key software component appears to be missing.", message);
+        }
+
+        [Fact]
+        public void FailedDownloadShowsTheErrorMessage()
+        {
+            string message = null;
+            Drive(Root,
+                form => Open(form, "Ocean: apply"), // the paid server answers 402
+                form => form is ApplyOptionsForm && Press(form, "Appy_AllSlides_btn"),
+                form => (message = MessageText(form)) != null && Close(form));
+
+            Assert.Equal("Error finding or opening the selected template.\nPlease try another one.", message);
+        }
+
+        [Fact]
+        public void DownloadWithNoProgressIsStoppedWhenTheDialogGivesUp()
+        {
+            // A zip whose first bytes arrive at once and the rest only after the dialog has closed.
+            MemoryStream zip = new MemoryStream();
+            using (ZipOutputStream stream = new ZipOutputStream(zip))
+            {
+                byte[] pot = new byte[100000];
+                new Random(1).NextBytes(pot);
+                stream.PutNextEntry(new ZipEntry(Path.GetFileName(TempPot)));
+                stream.Write(pot, 0, pot.Length);
+            }
+            byte[] bytes = zip.ToArray();
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            ManualResetEvent resume = new ManualResetEvent(false);
+            Thread server = new Thread(delegate ()
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                using (NetworkStream stream = client.GetStream())
+                {
+                    StreamReader reader = new StreamReader(stream, Encoding.ASCII);
+                    while (!string.IsNullOrEmpty(reader.ReadLine()))
+                    {
+                    }
+                    byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + bytes.Length + "\r\nConnection: close\r\n\r\n");
+                    stream.Write(head, 0, head.Length);
+                    stream.Write(bytes, 0, 100);
+                    resume.WaitOne();
+                    try
+                    {
+                        stream.Write(bytes, 100, bytes.Length - 100);
+                    }
+                    catch (IOException)
+                    {
+                    }
+                }
+            });
+            server.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            File.Delete(TempPot);
+            string message = null;
+            using (Timer timer = new Timer { Interval = 100 })
+            using (CProgressStatusForm form = new CProgressStatusForm { strPluginMode = GlobalVariables.QSTRING_PIMODE_T, strURLPath = GlobalVariables.DEMO_FILE_PATH + "stalled.zip", strZipFileName = "stalled.zip" })
+            {
+                timer.Tick += delegate
+                {
+                    Form top = Application.OpenForms[Application.OpenForms.Count - 1];
+                    if (MessageText(top) != null)
+                    {
+                        message = MessageText(top);
+                        top.Close();
+                    }
+                };
+                timer.Start();
+                form.ShowDialog();
+            }
+            resume.Set();
+            server.Join();
+            listener.Stop();
+            for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; Thread.Sleep(50))
+                Application.DoEvents();
+            bool extracted = File.Exists(TempPot);
+            File.Delete(TempPot);
+            File.Delete(Path.Combine(Path.GetTempPath(), "stalled.zip"));
+
+            Assert.NotNull(message);
+            Assert.False(extracted);
         }
     }
 }

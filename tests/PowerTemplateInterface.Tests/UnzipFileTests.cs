@@ -53,24 +53,25 @@ namespace PowerTemplateInterface.Tests
         }
 
         [Fact]
-        public void SkipsEntriesOutsideTheFolderAndKeepsExistingFiles()
+        public void SkipsEntriesOutsideTheFolderAndReplacesExistingFiles()
         {
-            File.WriteAllText(Path.Combine(folder, "kept.pot"), "old");
+            File.WriteAllText(Path.Combine(folder, "stale.pot"), "old");
 
-            Assert.True(Unzip(Zip("..\\x.pot", "escaped", "kept.pot", "new", "next.pot", "next")));
+            Assert.True(Unzip(Zip("..\\x.pot", "escaped", "stale.pot", "new", "next.pot", "next")));
 
             Assert.False(File.Exists(Path.Combine(root, "x.pot")));
-            Assert.Equal("old", File.ReadAllText(Path.Combine(folder, "kept.pot")));
+            Assert.Equal("new", File.ReadAllText(Path.Combine(folder, "stale.pot")));
             Assert.Equal("next", File.ReadAllText(Path.Combine(folder, "next.pot")));
         }
 
         [Fact]
-        public void BrokenZipGivesFalse()
+        public void BrokenOrMissingZipGivesFalse()
         {
             string zip = Path.Combine(folder, "broken.zip");
             File.WriteAllBytes(zip, new byte[] { 0x50, 0x4b, 0x03, 0x04, 1, 2, 3 });
 
             Assert.False(Unzip(zip));
+            Assert.False(Unzip(Path.Combine(folder, "missing.zip")));
         }
     }
 }
