@@ -110,24 +110,23 @@ namespace PowerTemplateInterface
                     if (GlobalVariables.g_iOption == 1) //applytoselectedslides
                     {
                         Microsoft.Office.Interop.PowerPoint.SlideRange objPPTSlideRange = objPPTApp.ActiveWindow.Selection.SlideRange;
-                        int iSlideRangeCount = objPPTSlideRange.Count;
                         string strDesignName = string.Empty;
 
                         foreach (Microsoft.Office.Interop.PowerPoint.Slide objPPTSlide in objPPTSlideRange)
                         {
-                            strDesignName = ((Microsoft.Office.Interop.PowerPoint._Slide)objPPTSlide).Design.Name;
+                            strDesignName = objPPTSlide.Design.Name;
                             StoreSlideDesignDetails(strDesignName);
                         }
                         
-                        Microsoft.Office.Interop.PowerPoint.Slides objPPTSlides = ((Microsoft.Office.Interop.PowerPoint._Presentation)objPPTApp.ActivePresentation).Slides;
+                        Microsoft.Office.Interop.PowerPoint.Slides objPPTSlides = objPPTApp.ActivePresentation.Slides;
 
                         // Each design name is applied in a separate pass over all slides.
                         foreach (String strTempDesignName in ArrayList)
                         {
                             foreach (Microsoft.Office.Interop.PowerPoint.Slide objPPTSlide in objPPTSlides)
                             {
-                                if (((Microsoft.Office.Interop.PowerPoint._Slide)objPPTSlide).Design.Name == strTempDesignName)
-                                    ((Microsoft.Office.Interop.PowerPoint._Slide)objPPTSlide).ApplyTemplate(strNewFileName);
+                                if (objPPTSlide.Design.Name == strTempDesignName)
+                                    objPPTSlide.ApplyTemplate(strNewFileName);
                             }
                         }
                         // The list lives on the form, so it is emptied once the template is
@@ -137,7 +136,7 @@ namespace PowerTemplateInterface
                     else if (GlobalVariables.g_iOption == 3)// APPLYTOSELECTEDSLIDES)
                         objPPTApp.ActiveWindow.Selection.SlideRange.ApplyTemplate(strNewFileName);
                     else if (GlobalVariables.g_iOption == 2)//APPLYTOALLSLIDES
-                        ((Microsoft.Office.Interop.PowerPoint._Presentation)objPPTApp.ActivePresentation).ApplyTemplate(strNewFileName);
+                        objPPTApp.ActivePresentation.ApplyTemplate(strNewFileName);
 
                     //if applytoall option is chosen
                     if (strPluginMode == "a" || strPluginMode == "ap")
