@@ -107,7 +107,7 @@ namespace PowerTemplateInterface
                     // Option 1 collects the designs used by the selected slides. It then applies
                     // the template to every slide in the presentation that uses one of those
                     // designs, not only to the selected ones.
-                    if (GlobalVariables.g_iOption == 1) //applytoselectedslides
+                    if (GlobalVariables.g_iOption == GlobalVariables.APPLY_TO_MASTER)
                     {
                         Microsoft.Office.Interop.PowerPoint.SlideRange objPPTSlideRange = objPPTApp.ActiveWindow.Selection.SlideRange;
                         string strDesignName = string.Empty;
@@ -133,9 +133,9 @@ namespace PowerTemplateInterface
                         // applied.
                         ArrayList.Clear();
                     }
-                    else if (GlobalVariables.g_iOption == 3)// APPLYTOSELECTEDSLIDES)
+                    else if (GlobalVariables.g_iOption == GlobalVariables.APPLY_TO_SELECTED)
                         objPPTApp.ActiveWindow.Selection.SlideRange.ApplyTemplate(strNewFileName);
-                    else if (GlobalVariables.g_iOption == 2)//APPLYTOALLSLIDES
+                    else if (GlobalVariables.g_iOption == GlobalVariables.APPLY_TO_ALL)
                         objPPTApp.ActivePresentation.ApplyTemplate(strNewFileName);
 
                     //if applytoall option is chosen
