@@ -22,7 +22,7 @@ namespace PowerTemplateInterface
             bCancelled = false;
             PrevProgressbarPos = 0;
             InitializeComponent();
-            ArrayList = new ArrayList();
+            DesignNames = new ArrayList();
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace PowerTemplateInterface
                         Microsoft.Office.Interop.PowerPoint.Slides objPPTSlides = objPPTApp.ActivePresentation.Slides;
 
                         // Each design name is applied in a separate pass over all slides.
-                        foreach (String strTempDesignName in ArrayList)
+                        foreach (String strTempDesignName in DesignNames)
                         {
                             foreach (Microsoft.Office.Interop.PowerPoint.Slide objPPTSlide in objPPTSlides)
                             {
@@ -131,7 +131,7 @@ namespace PowerTemplateInterface
                         }
                         // The list lives on the form, so it is emptied once the template is
                         // applied.
-                        ArrayList.Clear();
+                        DesignNames.Clear();
                     }
                     else if (GlobalVariables.g_iOption == GlobalVariables.APPLY_TO_SELECTED)
                         objPPTApp.ActiveWindow.Selection.SlideRange.ApplyTemplate(strNewFileName);
@@ -263,14 +263,14 @@ namespace PowerTemplateInterface
         {
             // Each design name is stored once, so the template is applied once per design however
             // many selected slides share it.
-            if (ArrayList.Capacity == 0)
+            if (DesignNames.Capacity == 0)
             {
-                ArrayList.Add(strDesignName);
+                DesignNames.Add(strDesignName);
             }
             else
             {
-                if (!ArrayList.Contains(strDesignName))
-                    ArrayList.Add(strDesignName);
+                if (!DesignNames.Contains(strDesignName))
+                    DesignNames.Add(strDesignName);
             }
                 
         }
@@ -561,7 +561,7 @@ namespace PowerTemplateInterface
          /// <summary>
          /// Stores all the slide design name
          /// </summary>
-         private System.Collections.ArrayList ArrayList;
+         private System.Collections.ArrayList DesignNames;
      }
      #endregion
  }
