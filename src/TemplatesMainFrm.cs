@@ -30,9 +30,9 @@ namespace PowerTemplateInterface
             }
         }
         // event fires when the document has been fully loaded
-        // checks for pluggin=Y, pimode = a or t or ap or tp, shows ApplyOptiosnForm to select apply options
+        // checks for pluggin=Y, pimode = a or t or ap or tp, shows ApplyOptionsForm to select apply options
         // if template option is selected starts downloading of the appropriate template file based on query string.
-        // Shows the CdownloadAndApply Form to to display status of file download and apply template options
+        // Shows the CProgressStatusForm to to display status of file download and apply template options
         private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
            //Enable back and forward button            
@@ -70,7 +70,7 @@ namespace PowerTemplateInterface
             strPlugin = GetStringValueFromQuerryString(strURL, strPropertyName);
             strPropertyName = GlobalVariables.QSTRING_PIMODE;
             strPIMode = GetStringValueFromQuerryString(strURL, strPropertyName);
-      // if pluggin is Y and pimode is T, TP, AP or A, Display ApplyOptios Form to select the apply option       
+      // if pluggin is Y and pimode is T, TP, AP or A, Display ApplyOptionsForm to select the apply option       
             if (strPlugin == GlobalVariables.QSTRING_PLUGIN_Y &&
                  (strPIMode == GlobalVariables.QSTRING_PIMODE_A ||
                   strPIMode == GlobalVariables.QSTRING_PIMODE_T ||
@@ -153,7 +153,7 @@ namespace PowerTemplateInterface
         }
         // Method: DownloadAndApplyTemplate
         // Starts the downloading asynchrously based on the pimode.
-        // Passing template file path to CDownloadAndApplyForm to continue downloading and appling of template
+        // Passing template file path to CProgressStatusForm to continue downloading and appling of template
         // input parameter:
         // strURL - current web page url
         private void DownloadAndApplyTemplate(string strURL)
