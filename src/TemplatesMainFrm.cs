@@ -64,12 +64,9 @@ namespace PowerTemplateInterface
           //Get pluggin and pimode for current page
             string strPlugin;
             string strPIMode;
-            string strPropertyName = string.Empty;
             strURL = e.Url.OriginalString;            
-            strPropertyName = GlobalVariables.QSTRING_PLUGIN;
-            strPlugin = GetStringValueFromQuerryString(strURL, strPropertyName);
-            strPropertyName = GlobalVariables.QSTRING_PIMODE;
-            strPIMode = GetStringValueFromQuerryString(strURL, strPropertyName);
+            strPlugin = GetStringValueFromQuerryString(strURL, GlobalVariables.QSTRING_PLUGIN);
+            strPIMode = GetStringValueFromQuerryString(strURL, GlobalVariables.QSTRING_PIMODE);
       // if pluggin is Y and pimode is T, TP, AP or A, Display ApplyOptionsForm to select the apply option       
             if (strPlugin == GlobalVariables.QSTRING_PLUGIN_Y &&
                  (strPIMode == GlobalVariables.QSTRING_PIMODE_A ||
@@ -158,7 +155,6 @@ namespace PowerTemplateInterface
         // strURL - current web page url
         private void DownloadAndApplyTemplate(string strURL)
         {
-            string strPropertyName = string.Empty;
             string strFilePath = string.Empty;
             string strPIMode = string.Empty;
             string strProductName = string.Empty;
@@ -167,10 +163,8 @@ namespace PowerTemplateInterface
 
             try
             {
-                strPropertyName = GlobalVariables.QSTRING_PIMODE;
-                strPIMode = GetStringValueFromQuerryString(strURL, strPropertyName);                
-                strPropertyName = GlobalVariables.QSTRING_PRODUCT;
-                strProductName = GetStringValueFromQuerryString(strURL, strPropertyName);
+                strPIMode = GetStringValueFromQuerryString(strURL, GlobalVariables.QSTRING_PIMODE);                
+                strProductName = GetStringValueFromQuerryString(strURL, GlobalVariables.QSTRING_PRODUCT);
                 GlobalVariables.STRING_PRODUCT_NAME = strProductName;
                 
                 GeneralFunctions objGenFuntions = new GeneralFunctions();
