@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
-using Core = Microsoft.Office.Interop.PowerPoint;
 using System.Security.Cryptography;
 using Office = Microsoft.Office.Core;
 using System.Resources;
